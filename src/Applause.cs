@@ -9,8 +9,8 @@ public class Applause : MonoBehaviour {
 	{
 		// Find only returns active objects; a missing or inactive "Applause" makes the next line
 		// throw.
-		GameObject wind = GameObject.Find("Applause");
-		AudioSource sound = wind.GetComponent<AudioSource>();
+		GameObject applause = GameObject.Find("Applause");
+		AudioSource sound = applause.GetComponent<AudioSource>();
 		sound.Play();
 		Debug.Log("wind sound");
 	}
