@@ -9,11 +9,11 @@ public class ObjectDisappear : MonoBehaviour {
 	/// </summary>
 	void OnTriggerEnter(Collider target){
 		if (target.tag == "Player") {
-			toggleVisibility();
+			hideLetters();
 		}			
 	}
 	
-	void toggleVisibility(){
+	void hideLetters(){
 		foreach (GameObject letter in letters){
 			// Letters are only deactivated, never reactivated here.
 			letter.gameObject.SetActive(false);
