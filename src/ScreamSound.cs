@@ -4,14 +4,14 @@ public class ScreamSound : MonoBehaviour
 {
     private void OnTriggerEnter()
     {
-        GameObject sourceObject1;
+        GameObject sourceObject;
         // Looked up by name on each entry, so the scene must hold scream_trigger with an
         // AudioSource.
-        sourceObject1 = GameObject.Find("scream_trigger");
+        sourceObject = GameObject.Find("scream_trigger");
 
-        AudioSource audioSource1;
-        audioSource1 = sourceObject1.GetComponent<AudioSource>();
-        audioSource1.Play();
+        AudioSource audioSource;
+        audioSource = sourceObject.GetComponent<AudioSource>();
+        audioSource.Play();
         Debug.Log("scream sound");
     }
 }
